@@ -1,0 +1,49 @@
+using Zalvotia.Iov.EvlaLin.Localization;
+using System.Threading.Tasks;
+using Volo.Abp.UI.Navigation;
+
+namespace Zalvotia.Iov.EvlaLin.Web.Menus;
+
+public class EvlaLinMenuContributor : IMenuContributor
+{
+    public async Task ConfigureMenuAsync(MenuConfigurationContext context)
+    {
+        // Only the main menu is changed; every other menu passes through untouched.
+        if (context.Menu.Name == StandardMenus.Main)
+        {
+            await ConfigureMainMenu(context);
+        }
+    }
+
+    private async Task ConfigureMainMenu(MenuConfigurationContext context)
+    {
+        var l = context.GetLocalizer<EvlaLinResource>();
+        ApplicationMenuItem groupMenu = new(
+                    "EvlaLin",
+                    l["EvlaLin"],
+                    "~/EvlaLin",
+                    icon: "fa fa-globe"
+                );
+
+        // Decides whether the management child item is added.
+        bool useraccessAdmin = await context.IsGrantedAsync("EvlaLin.EvlaLinManagement");
+        if (useraccessAdmin)
+        {
+            groupMenu.AddItem(
+                   new ApplicationMenuItem(
+                       "EvlaLin.EvlaLinManagement",
+                       l["Menu:EvlaLinManagement"],
+                       "/EvlaLin/Accounts/EvlaLinManagement"
+                   )
+               );
+        }
+        // The group is added only when it holds at least one child, so users without the
+        // permission see no empty top-level entry.
+        if (groupMenu.Items.Count > 0)
+        {
+            context.Menu.AddItem(groupMenu);
+
+        }
+    }
+
+}
