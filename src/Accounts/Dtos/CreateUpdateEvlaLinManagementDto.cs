@@ -1,0 +1,24 @@
+namespace Zalvotia.Iov.EvlaLin.Accounts.Dtos;
+
+public class CreateUpdateEvlaLinManagementDto
+{
+    public string Supplier { get; set; }
+
+    public string Server { get; set; }
+
+    public int Port { get; set; }
+
+    public string NodeSource { get; set; }
+
+    public string Account { get; set; }
+
+    public string Password { get; set; }
+
+    public DateTime ExpirationTime { get; set; }
+
+    public string DeviceNo { get; set; }
+
+    public DateTime BindTime { get; set; }
+
+    public int Status { get; set; }
+}

@@ -1,0 +1,12 @@
+using Zalvotia.Iov.EvlaLin.Accounts.Dtos;
+
+namespace Zalvotia.Iov.EvlaLin.Accounts;
+
+public interface IEvlaLinManagementAppService
+{
+    Task<EvlaLinManagementDto> GetAsync(Guid id);
+
+    Task CreateAsync(CreateUpdateEvlaLinManagementDto input);
+
+    Task UpdateAsync(Guid id, CreateUpdateEvlaLinManagementDto input);
+}

@@ -1,0 +1,5 @@
+namespace Zalvotia.Iov.EvlaLin.Localization;
+
+public class EvlaLinResource
+{
+}
