@@ -1,7 +1,5 @@
-// Stand-in for the ABP Framework's Volo.Abp.UI.Navigation, which the registry here does not serve:
-// the members this project calls, and the menu manager that runs every registered contributor.
-// IsGrantedAsync stands in for the permission store and the signed-in user: a permission is granted
-// when the setting "Permissions" lists its name.
+// Stand-in for ABP's Volo.Abp.UI.Navigation, not served here: the members called, and a menu manager
+// running every registered contributor. IsGrantedAsync grants what the setting "Permissions" lists.
 using Microsoft.Extensions.Localization;
 
 namespace Volo.Abp.UI.Navigation;

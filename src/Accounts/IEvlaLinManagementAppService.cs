@@ -4,6 +4,8 @@ namespace Zalvotia.Iov.EvlaLin.Accounts;
 
 public interface IEvlaLinManagementAppService
 {
+    Task<List<EvlaLinManagementDto>> GetListAsync();
+
     Task<EvlaLinManagementDto> GetAsync(Guid id);
 
     Task CreateAsync(CreateUpdateEvlaLinManagementDto input);
