@@ -1,4 +1,5 @@
 using Zalvotia.Iov.EvlaLin.Localization;
+using Zalvotia.Iov.EvlaLin.Permissions;
 using System.Threading.Tasks;
 using Volo.Abp.UI.Navigation;
 
@@ -19,19 +20,19 @@ public class EvlaLinMenuContributor : IMenuContributor
     {
         var l = context.GetLocalizer<EvlaLinResource>();
         ApplicationMenuItem groupMenu = new(
-                    "EvlaLin",
+                    EvlaLinMenus.Prefix,
                     l["EvlaLin"],
                     "~/EvlaLin",
                     icon: "fa fa-globe"
                 );
 
         // Decides whether the management child item is added.
-        bool useraccessAdmin = await context.IsGrantedAsync("EvlaLin.EvlaLinManagement");
+        bool useraccessAdmin = await context.IsGrantedAsync(EvlaLinPermissions.EvlaLinManagement);
         if (useraccessAdmin)
         {
             groupMenu.AddItem(
                    new ApplicationMenuItem(
-                       "EvlaLin.EvlaLinManagement",
+                       EvlaLinMenus.EvlaLinManagement,
                        l["Menu:EvlaLinManagement"],
                        "/EvlaLin/Accounts/EvlaLinManagement"
                    )
