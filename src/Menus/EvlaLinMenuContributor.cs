@@ -27,8 +27,7 @@ public class EvlaLinMenuContributor : IMenuContributor
                 );
 
         // Decides whether the management child item is added.
-        bool useraccessAdmin = await context.IsGrantedAsync(EvlaLinPermissions.EvlaLinManagement);
-        if (useraccessAdmin)
+        if (await context.IsGrantedAsync(EvlaLinPermissions.EvlaLinManagement))
         {
             groupMenu.AddItem(
                    new ApplicationMenuItem(
